@@ -34,7 +34,7 @@ public class AIAnimation : MonoBehaviour
         else
             animation.CrossFade("idle");
     }
-    public new virtual void Main () 
+    public virtual void Main () 
     {
     }
 }

@@ -16,7 +16,7 @@ public class WallAnimation : MonoBehaviour
         renderer.material.mainTextureScale = new Vector2(num2, num3);
     }
 
-    public new virtual void Main () 
+    public virtual void Main () 
     {
     }
 }
