@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 using UnityScript.Lang;
 
@@ -39,7 +38,7 @@ public class PostPHP : MonoBehaviour
         var i = 0;
         wwwForm.AddField("name", inputName);
         for (; i < postNameAry.length; i += 1)
-            wwwForm.AddField(RuntimeServices.op_Addition(String.Empty, postNameAry[i]), RuntimeServices.op_Addition(String.Empty, postDataAry[i]));
+            wwwForm.AddField(String.Empty + postNameAry[i], String.Empty + postDataAry[i]);
         var getText = new WWW(url, wwwForm);
         // Every OK click starts another request, and whichever finishes last sets result.
         yield return getText;
@@ -53,6 +52,6 @@ public class PostPHP : MonoBehaviour
         inputName = GUI.TextField(new Rect(Screen.width / 2 - 150 + centerOffset.x, Screen.height / 2 + centerOffset.y, 200, 30), inputName, 15);
         if (GUI.Button(new Rect(Screen.width / 2 + 60 + centerOffset.x, Screen.height / 2 + centerOffset.y, 40, 30), "OK"))
             StartCoroutine_Auto(post());
-        GUI.Label(new Rect(0, 0, 300, 300), RuntimeServices.op_Addition(String.Empty, result));
+        GUI.Label(new Rect(0, 0, 300, 300), String.Empty + result);
     }
 }
