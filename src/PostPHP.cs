@@ -35,9 +35,8 @@ public class PostPHP : MonoBehaviour
     {
         var url = "ranking.php";
         var wwwForm = new WWWForm();
-        var i = 0;
         wwwForm.AddField("name", inputName);
-        for (; i < postNameAry.length; i += 1)
+        for (var i = 0; i < postNameAry.length; i++)
             wwwForm.AddField(String.Empty + postNameAry[i], String.Empty + postDataAry[i]);
         var getText = new WWW(url, wwwForm);
         // Every OK click starts another request, and whichever finishes last sets result.
